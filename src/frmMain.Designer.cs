@@ -448,7 +448,7 @@ namespace WpDbBackupRestore
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 487);
-            this.Controls.Add(this.gb_SelectDbToBackup);
+            this.tab_Backup.Controls.Add(this.gb_SelectDbToBackup);
             this.Controls.Add(this.Tab_Control);
             this.Controls.Add(this.lbl_NoSql);
             this.Name = "frmMain";

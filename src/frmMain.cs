@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using xEngine.Framework;
 
 namespace WpDbBackupRestore {
@@ -169,7 +169,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 		private void Mb_ImportProgressChanged( object sender, ImportProgressArgs e ) {
 			this.InvokeIfRequired( code => {
 				if ( pb_RestoreProgress.Value < 100 )
-				pb_RestoreProgress.Value = e.PercentageCompleted;
+				pb_RestoreProgress.Value = ( int ) e.PercentageCompleted;
 
 			} );
 		}
@@ -193,10 +193,6 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 			using ( MySqlConnection myConnection = new MySqlConnection( constring_ ) ) {
 				using ( MySqlCommand myCommand = new MySqlCommand() ) {
 					using ( MySqlBackup myBackup = new MySqlBackup( myCommand ) ) {
-						// Blob columns are written as binary character strings rather than as hex
-						// strings.
-						myBackup.ExportInfo.BlobExportMode = BlobDataExportMode.BinaryChar;
-
 						// The interval is in milliseconds, so progress events arrive at most about
 						// every 50 ms.
 						myBackup.ExportInfo.IntervalForProgressReport = 50;

@@ -1,0 +1,176 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MySqlConnector;
+using WpDbBackupRestore;
+using Xunit;
+
+[assembly: CollectionBehavior( DisableTestParallelization = true )]
+
+namespace WpDbBackupRestore.Tests {
+	/// <summary>
+	/// Client databases of the test's own, each with a posts table whose rows hold a blob of every
+	/// byte value, listed in portal.clients, and a folder for dumps; all are removed on Dispose.
+	/// </summary>
+	sealed class ClientDbs : IDisposable {
+		public const string Server = "server=localhost;user=db_user;pwd=YOUR_PASSWORD;";
+		public static readonly byte[] Blob = Enumerable.Range( 0, 256 ).Select( b => ( byte ) b ).ToArray();
+		public readonly List<string> Names = new List<string>();
+		public readonly string Folder = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "wpt_" + Guid.NewGuid().ToString( "N" ) ) ).FullName;
+
+		public ClientDbs( params string[] suffixes_ ) {
+			string run = Guid.NewGuid().ToString( "N" ).Substring( 0, 8 );
+			foreach ( string suffix in suffixes_ ) {
+				string name = "wpt_" + run + suffix;
+				Names.Add( name );
+				Create( name );
+				Execute( Server + "database=portal;", "INSERT INTO clients ( db_name ) VALUES ( @p0 )", name );
+			}
+		}
+
+		public static void Create( string name_ ) {
+			Execute( Server, $"CREATE DATABASE {Quote( name_ )}" );
+			Execute( Server + "database=" + name_ + ";",
+				"CREATE TABLE posts ( id INT PRIMARY KEY, title VARCHAR(50), img BLOB ); " +
+				"INSERT INTO posts VALUES ( 1, 'first', @p0 ), ( 2, 'second', NULL )", Blob );
+		}
+
+		public static string Quote( string name_ ) {
+			return "`" + name_.Replace( "`", "``" ) + "`";
+		}
+
+		/// <summary>
+		/// Runs the SQL with the values as its parameters @p0, @p1 and so on.
+		/// </summary>
+		public static void Execute( string constring_, string sql_, params object[] values_ ) {
+			using ( var conn = new MySqlConnection( constring_ ) ) {
+				conn.Open();
+				var cmd = new MySqlCommand( sql_, conn );
+				for ( int i = 0; i < values_.Length; i++ )
+					cmd.Parameters.AddWithValue( "@p" + i, values_[i] );
+				cmd.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// The posts rows of a database as "id:title:img-bytes-as-hex", or null when it is missing.
+		/// </summary>
+		public static string Posts( string name_ ) {
+			try {
+				using ( var conn = new MySqlConnection( Server + "database=" + name_ + ";" ) ) {
+					conn.Open();
+					var rows = new List<string>();
+					using ( var reader = new MySqlCommand( "SELECT id, title, img FROM posts ORDER BY id", conn ).ExecuteReader() )
+						while ( reader.Read() )
+							rows.Add( reader.GetInt32( 0 ) + ":" + reader.GetString( 1 ) + ":" +
+								( reader.IsDBNull( 2 ) ? "null" : BitConverter.ToString( ( byte[] ) reader[2] ) ) );
+					return string.Join( "|", rows );
+				}
+			} catch ( MySqlException ) {
+				return null;
+			}
+		}
+
+		public static readonly string Expected = "1:first:" + BitConverter.ToString( Blob ) + "|2:second:null";
+
+		public static void Dump( string name_, string file_ ) {
+			using ( var conn = new MySqlConnection( Server + "database=" + name_ + ";" ) )
+			using ( var cmd = new MySqlCommand() { Connection = conn } )
+			using ( var backup = new MySqlBackup( cmd ) ) {
+				conn.Open();
+				backup.ExportToFile( file_ );
+			}
+		}
+
+		public void Dispose() {
+			Directory.Delete( Folder, true );
+			foreach ( string name in Names ) {
+				Execute( Server, $"DROP DATABASE IF EXISTS {Quote( name )}" );
+				Execute( Server + "database=portal;", "DELETE FROM clients WHERE db_name = @p0", name );
+			}
+		}
+	}
+
+	static class FormHost {
+		/// <summary>
+		/// Shows a new frmMain on a thread of its own, as the program does, waits for its Shown
+		/// handler and runs the body there.
+		/// </summary>
+		public static void Run( Action<frmMain> body_ ) {
+			Exception failure = null;
+			var thread = new Thread( () => {
+				var form = new frmMain();
+				try {
+					form.Show();
+					PumpUntil( () => form.Find<GroupBox>( "gb_SelectDbToBackup" ).Visible || form.Find<Label>( "lbl_NoSql" ).Visible );
+					body_( form );
+				} catch ( Exception ex ) {
+					failure = ex;
+				} finally {
+					form.Dispose();
+				}
+			} );
+			thread.SetApartmentState( ApartmentState.STA );
+			thread.Start();
+			thread.Join();
+			if ( failure != null )
+				throw new Exception( failure.Message, failure );
+		}
+
+		public static void PumpUntil( Func<bool> done_ ) {
+			DateTime end = DateTime.Now.AddSeconds( 30 );
+			while ( !done_() ) {
+				Assert.True( DateTime.Now < end, "timed out" );
+				Application.DoEvents();
+				Thread.Sleep( 10 );
+			}
+		}
+
+		public static T Find<T>( this Form form_, string name_ ) where T : Control {
+			return ( T ) form_.Controls.Find( name_, true ).Single();
+		}
+
+		public static string Error( this frmMain form_, string boxName_ ) {
+			var provider = ( ErrorProvider ) typeof( frmMain ).GetField( "err_Backup", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( form_ );
+			return provider.GetError( form_.Find<TextBox>( boxName_ ) );
+		}
+
+		/// <summary>
+		/// Presses the button, and answers the folder dialog that it opens as a person would: opens
+		/// the tree down to the folder, selects it and presses OK.
+		/// </summary>
+		public static void Browse( this Form form_, string buttonName_, string folder_ ) {
+			var timer = new System.Windows.Forms.Timer() { Interval = 100 };
+			timer.Tick += ( sender, e ) => {
+				foreach ( Form dialog in new ArrayList( Application.OpenForms ) ) {
+					TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
+					if ( tree == null )
+						continue;
+					timer.Stop();
+					tree.SelectedNode = FindNode( tree.Nodes[0], folder_ );
+					dialog.AcceptButton.PerformClick();
+				}
+			};
+			timer.Start();
+			form_.Find<Button>( buttonName_ ).PerformClick();
+			timer.Dispose();
+		}
+
+		static TreeNode FindNode( TreeNode parent_, string folder_ ) {
+			parent_.Expand();
+			foreach ( TreeNode node in parent_.Nodes ) {
+				string path = Convert.ToString( node.Tag );
+				if ( path == folder_ )
+					return node;
+				if ( path == "MyComputer://" || path == "/" || folder_.StartsWith( path + "/" ) )
+					return FindNode( node, folder_ );
+			}
+			return null;
+		}
+	}
+}
