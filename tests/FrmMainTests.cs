@@ -84,9 +84,11 @@ namespace WpDbBackupRestore.Tests {
 				} );
 				Assert.Equal( new[] { dbs.Names[0] + ".sql", dbs.Names[1] + ".sql" },
 					Directory.GetFiles( dbs.Folder ).Select( Path.GetFileName ).OrderBy( f => f ) );
-				string dump = File.ReadAllText( Path.Combine( dbs.Folder, dbs.Names[0] + ".sql" ) );
-				Assert.Contains( "CREATE TABLE IF NOT EXISTS `posts`", dump );
-				Assert.Contains( "(1,'first',0x" + BitConverter.ToString( ClientDbs.Blob ).Replace( "-", "" ) + ")", dump );
+				foreach ( string db in dbs.Names.Take( 2 ) ) {
+					string dump = File.ReadAllText( Path.Combine( dbs.Folder, db + ".sql" ) );
+					Assert.Contains( "CREATE TABLE IF NOT EXISTS `posts`", dump );
+					Assert.Contains( "(1,'first',0x" + BitConverter.ToString( ClientDbs.Blob ).Replace( "-", "" ) + "),(2,'second',NULL)", dump );
+				}
 			}
 		}
 

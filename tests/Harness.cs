@@ -98,26 +98,47 @@ namespace WpDbBackupRestore.Tests {
 
 	static class FormHost {
 		/// <summary>
+		/// Under Xvfb here about one X connection in fifty fails to open, and Mono's Windows Forms
+		/// keeps such a failure for the rest of the process. Its X driver is made here, with a few
+		/// tries, before the first form.
+		/// </summary>
+		static FormHost() {
+			MethodInfo getInstance = typeof( Form ).Assembly.GetType( "System.Windows.Forms.XplatUIX11" )
+				.GetMethod( "GetInstance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic );
+			for ( int tries = 1; ; tries++ ) {
+				try {
+					getInstance.Invoke( null, null );
+					return;
+				} catch ( TargetInvocationException ) when ( tries < 5 ) {
+					Thread.Sleep( 100 );
+				}
+			}
+		}
+
+		/// <summary>
 		/// Shows a new frmMain on a thread of its own, as the program does, waits for its Shown
 		/// handler and runs the body there.
 		/// </summary>
 		public static void Run( Action<frmMain> body_ ) {
 			Exception failure = null;
 			var thread = new Thread( () => {
-				var form = new frmMain();
+				frmMain form = null;
 				try {
+					form = new frmMain();
 					form.Show();
 					PumpUntil( () => form.Find<GroupBox>( "gb_SelectDbToBackup" ).Visible || form.Find<Label>( "lbl_NoSql" ).Visible );
 					body_( form );
 				} catch ( Exception ex ) {
 					failure = ex;
 				} finally {
-					form.Dispose();
+					form?.Dispose();
 				}
 			} );
 			thread.SetApartmentState( ApartmentState.STA );
+			thread.IsBackground = true;
 			thread.Start();
-			thread.Join();
+			// A message box that nobody answers leaves the thread blocked: the test fails instead.
+			Assert.True( thread.Join( TimeSpan.FromSeconds( 60 ) ), "the form did not return; a message box may be open" );
 			if ( failure != null )
 				throw new Exception( failure.Message, failure );
 		}
@@ -149,10 +170,12 @@ namespace WpDbBackupRestore.Tests {
 			timer.Tick += ( sender, e ) => {
 				foreach ( Form dialog in new ArrayList( Application.OpenForms ) ) {
 					TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
-					if ( tree == null )
+					TreeNode node = tree == null ? null : FindNode( tree.Nodes[0], folder_ );
+					// Until the dialog has filled the tree down to the folder, the next tick tries again.
+					if ( node == null )
 						continue;
 					timer.Stop();
-					tree.SelectedNode = FindNode( tree.Nodes[0], folder_ );
+					tree.SelectedNode = node;
 					dialog.AcceptButton.PerformClick();
 				}
 			};
