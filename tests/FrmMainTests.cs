@@ -107,7 +107,7 @@ namespace WpDbBackupRestore.Tests {
 			using ( var dbs = new ClientDbs( "a", "b" ) ) {
 				foreach ( string db in dbs.Names )
 					ClientDbs.Dump( db, Path.Combine( dbs.Folder, db + ".sql" ) );
-				ClientDbs.Execute( ClientDbs.Server, $"DROP DATABASE {dbs.Names[0]}" );
+				ClientDbs.Execute( ClientDbs.Server, $"DROP DATABASE {ClientDbs.Quote( dbs.Names[0] )}" );
 				ClientDbs.Execute( ClientDbs.Server + "database=" + dbs.Names[1] + ";", "DELETE FROM posts" );
 				FormHost.Run( form => {
 					form.Find<TabControl>( "Tab_Control" ).SelectedIndex = 1;
