@@ -107,7 +107,8 @@ FROM
 						CommandText = @"
 SHOW DATABASES LIKE @dbName"
 					};
-					cmd.Parameters.AddWithValue( "@dbName", dbName_ );
+					// LIKE reads _ and % as wildcards, so they are escaped to match only this name.
+					cmd.Parameters.AddWithValue( "@dbName", dbName_.Replace( "\\", "\\\\" ).Replace( "_", "\\_" ).Replace( "%", "\\%" ) );
 					cmd.ExecuteNonQuery();
 					MySqlDataAdapter Sqlda_des = new MySqlDataAdapter( cmd );
 					int catcaount = Sqlda_des.Fill( checkSchmea );
@@ -153,10 +154,15 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 							myBackup.ExportInfo.AddDropDatabase = true;
 
 							myCommand.Connection = myConnection;
-							myConnection.Open();
-							myBackup.ImportFromFile( path_ );
+							try {
+								myConnection.Open();
+								myBackup.ImportFromFile( path_ );
+							} catch ( Exception ex ) {
+								return Task.FromResult( ex.Message );
+							}
 							myConnection.Close();
-							return Task.FromResult( "" );
+							// A statement that fails stops the import without a throw; it is kept in LastError.
+							return Task.FromResult( myBackup.LastError == null ? "" : myBackup.LastError.Message );
 						}
 					}
 				}
@@ -176,7 +182,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 
 		/// <summary>
 		/// The export runs to the end inside this call, and the returned task is already completed
-		/// with an empty string.
+		/// with an empty string, or with the error's message when the export fails.
 		/// </summary>
 		private Task<string> BackUpDb( string constring_, string path_ ) {
 			_currentTableName = "";
@@ -203,8 +209,12 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 
 
 						myCommand.Connection = myConnection;
-						myConnection.Open();
-						myBackup.ExportToFile( path_ );
+						try {
+							myConnection.Open();
+							myBackup.ExportToFile( path_ );
+						} catch ( Exception ex ) {
+							return Task.FromResult( ex.Message );
+						}
 
 						myConnection.Close();
 						return taskCompletionSource.Task;
@@ -299,7 +309,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 					lbl_DbName.Text = client;
 				} );
 
-				var resp = await BackUpDb( connection, file );
+				var resp = await Task.Run( () => BackUpDb( connection, file ) );
 
 				if ( string.IsNullOrWhiteSpace( resp ) ) {
 					this.InvokeIfRequired( code => {
@@ -307,6 +317,8 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 					} );
 				} else {
 					MessageBox.Show( "There was an error backing up " + client );
+					btn_Backup.Enabled = true;
+					btn_BackupDone.Enabled = true;
 					return;
 				}
 			}
@@ -357,7 +369,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 				// becomes client1.
 				string dbName = file.Name.Replace( ".sql", "" );
 				string connection = "server=localhost;user=db_user;pwd=YOUR_PASSWORD;";
-				var resp = await RestoreDb( connection, file.FullName, dbName );
+				var resp = await Task.Run( () => RestoreDb( connection, file.FullName, dbName ) );
 				if ( string.IsNullOrWhiteSpace( resp ) ) {
 					continue;
 				} else {

@@ -79,6 +79,8 @@ namespace WpDbBackupRestore.Tests {
 					form.Browse( "btn_BrowseToBackupFolder", dbs.Folder );
 					Assert.Equal( dbs.Folder, form.Find<TextBox>( "tb_BackupFolder" ).Text );
 					form.Find<Button>( "btn_Backup" ).PerformClick();
+					// The click returns while the export goes on, so the window keeps answering.
+					Assert.False( form.Find<Button>( "btn_BackupDone" ).Enabled );
 					FormHost.PumpUntil( () => form.Find<Button>( "btn_BackupDone" ).Enabled );
 					Assert.Equal( 2, form.Find<ProgressBar>( "pb_Backup" ).Value );
 				} );
@@ -89,6 +91,23 @@ namespace WpDbBackupRestore.Tests {
 					Assert.Contains( "CREATE TABLE IF NOT EXISTS `posts`", dump );
 					Assert.Contains( "(1,'first',0x" + BitConverter.ToString( ClientDbs.Blob ).Replace( "-", "" ) + "),(2,'second',NULL)", dump );
 				}
+			}
+		}
+
+		[Fact]
+		public void Backup_OfAListedDatabaseThatIsMissing_ShowsTheErrorAndEnablesTheButtonsAgain() {
+			using ( var dbs = new ClientDbs( "a" ) ) {
+				ClientDbs.Execute( ClientDbs.Server, $"DROP DATABASE {ClientDbs.Quote( dbs.Names[0] )}" );
+				FormHost.Run( form => {
+					var grid = form.Find<C1FlexGrid>( "fg_BackupSelect" );
+					grid.Rows[RowOf( grid, dbs.Names[0] )]["Select"] = true;
+					form.Find<Button>( "btn_BackupSelected" ).PerformClick();
+					form.Browse( "btn_BrowseToBackupFolder", dbs.Folder );
+					Assert.Equal( "There was an error backing up " + dbs.Names[0], form.AnswerMessageBox( "btn_Backup" ) );
+					Assert.Equal( 0, form.Find<ProgressBar>( "pb_Backup" ).Value );
+					Assert.True( form.Find<Button>( "btn_Backup" ).Enabled );
+					Assert.True( form.Find<Button>( "btn_BackupDone" ).Enabled );
+				} );
 			}
 		}
 
@@ -115,11 +134,28 @@ namespace WpDbBackupRestore.Tests {
 					Assert.Equal( dbs.Folder, form.Find<TextBox>( "tb_RestoreFolderName" ).Text );
 					Assert.Equal( "2 Databases to restore", form.Find<Label>( "lbl_TotalFiles" ).Text );
 					form.Find<Button>( "btn_Restore" ).PerformClick();
+					// The click returns while the import goes on, so the window keeps answering.
+					Assert.False( form.Find<Button>( "btn_RestoreExit" ).Enabled );
 					FormHost.PumpUntil( () => form.Find<Button>( "btn_RestoreExit" ).Enabled );
 					Assert.Equal( 2, form.Find<ProgressBar>( "pb_Restore" ).Value );
 				} );
 				Assert.Equal( ClientDbs.Expected, ClientDbs.Posts( dbs.Names[0] ) );
 				Assert.Equal( ClientDbs.Expected, ClientDbs.Posts( dbs.Names[1] ) );
+			}
+		}
+
+		[Fact]
+		public void Restore_OfAFileWhoseSqlFails_ShowsTheErrorAndEnablesTheButtonsAgain() {
+			using ( var dbs = new ClientDbs( "a" ) ) {
+				string file = Path.Combine( dbs.Folder, dbs.Names[0] + ".sql" );
+				File.WriteAllText( file, "INSERT INTO missing_table VALUES ( 1 );" );
+				FormHost.Run( form => {
+					form.Find<TabControl>( "Tab_Control" ).SelectedIndex = 1;
+					form.Browse( "btn_BrowseRestore", dbs.Folder );
+					Assert.Equal( "There was an error restoring up " + file, form.AnswerMessageBox( "btn_Restore" ) );
+					Assert.True( form.Find<Button>( "btn_Restore" ).Enabled );
+					Assert.True( form.Find<Button>( "btn_RestoreExit" ).Enabled );
+				} );
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -98,6 +99,12 @@ namespace WpDbBackupRestore.Tests {
 
 	static class FormHost {
 		/// <summary>
+		/// Mono's Windows Forms posts every await's continuation to a control of the first thread
+		/// that made a form, so all forms are shown on one thread, as in the program.
+		/// </summary>
+		static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+		/// <summary>
 		/// Under Xvfb here about one X connection in fifty fails to open, and Mono's Windows Forms
 		/// keeps such a failure for the rest of the process. Its X driver is made here, with a few
 		/// tries, before the first form.
@@ -108,20 +115,28 @@ namespace WpDbBackupRestore.Tests {
 			for ( int tries = 1; ; tries++ ) {
 				try {
 					getInstance.Invoke( null, null );
-					return;
+					break;
 				} catch ( TargetInvocationException ) when ( tries < 5 ) {
 					Thread.Sleep( 100 );
 				}
 			}
+			var thread = new Thread( () => {
+				foreach ( Action action in Work.GetConsumingEnumerable() )
+					action();
+			} );
+			thread.SetApartmentState( ApartmentState.STA );
+			thread.IsBackground = true;
+			thread.Start();
 		}
 
 		/// <summary>
-		/// Shows a new frmMain on a thread of its own, as the program does, waits for its Shown
-		/// handler and runs the body there.
+		/// Shows a new frmMain on the forms' thread, waits for its Shown handler and runs the body
+		/// there.
 		/// </summary>
 		public static void Run( Action<frmMain> body_ ) {
 			Exception failure = null;
-			var thread = new Thread( () => {
+			var done = new ManualResetEventSlim();
+			Work.Add( () => {
 				frmMain form = null;
 				try {
 					form = new frmMain();
@@ -132,13 +147,11 @@ namespace WpDbBackupRestore.Tests {
 					failure = ex;
 				} finally {
 					form?.Dispose();
+					done.Set();
 				}
 			} );
-			thread.SetApartmentState( ApartmentState.STA );
-			thread.IsBackground = true;
-			thread.Start();
 			// A message box that nobody answers leaves the thread blocked: the test fails instead.
-			Assert.True( thread.Join( TimeSpan.FromSeconds( 60 ) ), "the form did not return; a message box may be open" );
+			Assert.True( done.Wait( TimeSpan.FromSeconds( 60 ) ), "the form did not return; a message box may be open" );
 			if ( failure != null )
 				throw new Exception( failure.Message, failure );
 		}
@@ -182,6 +195,31 @@ namespace WpDbBackupRestore.Tests {
 			timer.Start();
 			form_.Find<Button>( buttonName_ ).PerformClick();
 			timer.Dispose();
+		}
+
+		/// <summary>
+		/// Presses the button, waits for the message box that follows, closes it as a person pressing
+		/// OK would and returns its text.
+		/// </summary>
+		public static string AnswerMessageBox( this Form form_, string buttonName_ ) {
+			string text = null;
+			var timer = new System.Windows.Forms.Timer() { Interval = 100 };
+			timer.Tick += ( sender, e ) => {
+				Form box = Application.OpenForms.OfType<Form>().FirstOrDefault( f => f.GetType().Name == "MessageBoxForm" );
+				if ( box == null )
+					return;
+				timer.Stop();
+				text = ( string ) box.GetType().GetField( "msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( box );
+				box.Close();
+			};
+			timer.Start();
+			try {
+				form_.Find<Button>( buttonName_ ).PerformClick();
+				PumpUntil( () => text != null );
+			} finally {
+				timer.Dispose();
+			}
+			return text;
 		}
 
 		static TreeNode FindNode( TreeNode parent_, string folder_ ) {
