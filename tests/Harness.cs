@@ -179,22 +179,16 @@ namespace WpDbBackupRestore.Tests {
 		/// the tree down to the folder, selects it and presses OK.
 		/// </summary>
 		public static void Browse( this Form form_, string buttonName_, string folder_ ) {
-			var timer = new System.Windows.Forms.Timer() { Interval = 100 };
-			timer.Tick += ( sender, e ) => {
-				foreach ( Form dialog in new ArrayList( Application.OpenForms ) ) {
-					TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
-					TreeNode node = tree == null ? null : FindNode( tree.Nodes[0], folder_ );
-					// Until the dialog has filled the tree down to the folder, the next tick tries again.
-					if ( node == null )
-						continue;
-					timer.Stop();
-					tree.SelectedNode = node;
-					dialog.AcceptButton.PerformClick();
-				}
-			};
-			timer.Start();
-			form_.Find<Button>( buttonName_ ).PerformClick();
-			timer.Dispose();
+			form_.PressAndAnswer( buttonName_, dialog => {
+				TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
+				TreeNode node = tree == null ? null : FindNode( tree.Nodes[0], folder_ );
+				// Until the dialog has filled the tree down to the folder, the next tick tries again.
+				if ( node == null )
+					return false;
+				tree.SelectedNode = node;
+				dialog.AcceptButton.PerformClick();
+				return true;
+			} );
 		}
 
 		/// <summary>
@@ -203,23 +197,39 @@ namespace WpDbBackupRestore.Tests {
 		/// </summary>
 		public static string AnswerMessageBox( this Form form_, string buttonName_ ) {
 			string text = null;
-			var timer = new System.Windows.Forms.Timer() { Interval = 100 };
-			timer.Tick += ( sender, e ) => {
-				Form box = Application.OpenForms.OfType<Form>().FirstOrDefault( f => f.GetType().Name == "MessageBoxForm" );
-				if ( box == null )
-					return;
-				timer.Stop();
+			form_.PressAndAnswer( buttonName_, box => {
+				if ( box.GetType().Name != "MessageBoxForm" )
+					return false;
 				text = ( string ) box.GetType().GetField( "msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( box );
 				box.Close();
+				return true;
+			} );
+			return text;
+		}
+
+		/// <summary>
+		/// Presses the button and, every 100 ms, offers each open form to answer_, which answers the
+		/// dialog that the button opened and returns true, or returns false for any other form; waits
+		/// until one is answered.
+		/// </summary>
+		static void PressAndAnswer( this Form form_, string buttonName_, Func<Form, bool> answer_ ) {
+			bool answered = false;
+			var timer = new System.Windows.Forms.Timer() { Interval = 100 };
+			timer.Tick += ( sender, e ) => {
+				foreach ( Form dialog in new ArrayList( Application.OpenForms ) ) {
+					if ( !answered && answer_( dialog ) ) {
+						answered = true;
+						timer.Stop();
+					}
+				}
 			};
 			timer.Start();
 			try {
 				form_.Find<Button>( buttonName_ ).PerformClick();
-				PumpUntil( () => text != null );
+				PumpUntil( () => answered );
 			} finally {
 				timer.Dispose();
 			}
-			return text;
 		}
 
 		static TreeNode FindNode( TreeNode parent_, string folder_ ) {
