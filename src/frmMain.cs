@@ -243,14 +243,14 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 		}
 
 		private void Mb_ExportProgressChanged( object sender, ExportProgressArgs e ) {
-			// The event arguments are narrowed to int; counts above int.MaxValue do not fit.
+			// The row counts are narrowed from long to int; counts above int.MaxValue do not fit.
 			_currentRowIndexInAllTable = ( int ) e.CurrentRowIndexInAllTables;
 			_currentRowIndexInCurrentTable = ( int ) e.CurrentRowIndexInCurrentTable;
-			_currentTableIndex = ( int ) e.CurrentTableIndex;
-			_currentTableName = ( string ) e.CurrentTableName;
+			_currentTableIndex = e.CurrentTableIndex;
+			_currentTableName = e.CurrentTableName;
 			_totalRowsInAllTables = ( int ) e.TotalRowsInAllTables;
 			_totalRowsInCurrentTable = ( int ) e.TotalRowsInCurrentTable;
-			_totalTables = ( int ) e.TotalTables;
+			_totalTables = e.TotalTables;
 
 			this.InvokeIfRequired( code => {
 				pbTable.Maximum = _totalTables;
