@@ -58,12 +58,11 @@ FROM
 					};
 					cmd.ExecuteNonQuery();
 					MySqlDataAdapter Sqlda_des = new MySqlDataAdapter( cmd );
-					int catcaount = Sqlda_des.Fill( m_dtClients );
+					Sqlda_des.Fill( m_dtClients );
 
 					Tab_Control.Visible = true;
 				}
-			} catch ( Exception ex ) {
-				string s = ex.Message;
+			} catch ( Exception ) {
 				lbl_NoSql.Visible = true;
 				Tab_Control.Visible = false;
 
@@ -111,7 +110,7 @@ SHOW DATABASES LIKE @dbName"
 					cmd.Parameters.AddWithValue( "@dbName", dbName_.Replace( "\\", "\\\\" ).Replace( "_", "\\_" ).Replace( "%", "\\%" ) );
 					cmd.ExecuteNonQuery();
 					MySqlDataAdapter Sqlda_des = new MySqlDataAdapter( cmd );
-					int catcaount = Sqlda_des.Fill( checkSchmea );
+					Sqlda_des.Fill( checkSchmea );
 					if ( checkSchmea.Rows.Count == 0 ) {
 						// Backticks are doubled so a name containing one stays inside the quoted
 						// identifier; for example a`b becomes `a``b`. A schema name cannot be
@@ -129,8 +128,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 					connection.Close();
 				}
 				return true;
-			} catch ( Exception ex ) {
-				string msg = ex.Message;
+			} catch ( Exception ) {
 				return false;
 			}
 		}
@@ -194,8 +192,6 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 			_totalTables = 0;
 			_currentTableIndex = 0;
 
-			var taskCompletionSource = new TaskCompletionSource<string>();
-			taskCompletionSource.SetResult( "" );
 			using ( MySqlConnection myConnection = new MySqlConnection( constring_ ) ) {
 				using ( MySqlCommand myCommand = new MySqlCommand() ) {
 					using ( MySqlBackup myBackup = new MySqlBackup( myCommand ) ) {
@@ -217,7 +213,7 @@ CHARACTER SET utf8 COLLATE utf8_general_ci;"
 						}
 
 						myConnection.Close();
-						return taskCompletionSource.Task;
+						return Task.FromResult( "" );
 					}
 				}
 			}
