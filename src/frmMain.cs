@@ -99,7 +99,7 @@ FROM
 		bool CreateDbIfNotThere( string constring_, string dbName_ ) {
 			try {
 				using ( var connection = new MySqlConnection( constring_ ) ) {
-					var checkSchmea = new DataTable(  );
+					var checkSchema = new DataTable();
 					connection.Open();
 					var cmd = new MySqlCommand() {
 						Connection = connection,
@@ -110,8 +110,8 @@ SHOW DATABASES LIKE @dbName"
 					cmd.Parameters.AddWithValue( "@dbName", dbName_.Replace( "\\", "\\\\" ).Replace( "_", "\\_" ).Replace( "%", "\\%" ) );
 					cmd.ExecuteNonQuery();
 					MySqlDataAdapter Sqlda_des = new MySqlDataAdapter( cmd );
-					Sqlda_des.Fill( checkSchmea );
-					if ( checkSchmea.Rows.Count == 0 ) {
+					Sqlda_des.Fill( checkSchema );
+					if ( checkSchema.Rows.Count == 0 ) {
 						// Backticks are doubled so a name containing one stays inside the quoted
 						// identifier; for example a`b becomes `a``b`. A schema name cannot be
 						// passed as a command parameter, so it is built into the text.
